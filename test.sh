@@ -1,5 +1,4 @@
 #!/usr/bin/env bash
-# Builds once, runs the start for each job and checks what it prints.
 dotnet build -v q >/dev/null || exit 1
 pass=0 fail=0
 check() {

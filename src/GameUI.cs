@@ -15,6 +15,7 @@ public class GameUI : MonoBehaviour {
 	WeaponController weapon;
 	
 	public TextMesh armor;
+	bool ending;
 
 	
 
@@ -29,6 +30,7 @@ public class GameUI : MonoBehaviour {
 		
 	void Update()
 	{
+	if(ending) return;
 
 	
 	// Objectives needed rise with the level: level 3 needs 1, level 4 needs 2, up to 5 for level 7
@@ -94,7 +96,7 @@ public class GameUI : MonoBehaviour {
 					else
 					{
 						play =(PlayerController) FindObjectOfType(typeof(PlayerController));
-						weapon = play.GetComponent<WeaponController>();
+						if(play) weapon = play.GetComponent<WeaponController>();
 					}
 			
 				break;
@@ -104,7 +106,7 @@ public class GameUI : MonoBehaviour {
 			if(play) 
 			play.Active = false;
 			
-			StartCoroutine("lvlfailed");
+			if(!ending) StartCoroutine("lvlfailed");
 			
 				break;
 				
@@ -122,6 +124,7 @@ public class GameUI : MonoBehaviour {
 	
 	IEnumerator lvlfailed()
 	{
+		ending = true;
 		// WaitForSeconds runs on scaled time, so timeScale is zeroed only after the wait, or the
 		// dialog would never open.
 		yield return new WaitForSeconds(2);
@@ -135,6 +138,7 @@ public class GameUI : MonoBehaviour {
 	
 	IEnumerator lvlComplete()
 	{
+		ending = true;
 		yield return new WaitForSeconds(2);
 		
 		Time.timeScale = 0;
